@@ -20,5 +20,75 @@ namespace OutlookAddIn1
 				return defaultInstance;
 			}
 		}
+
+		[UserScopedSetting()]
+		[DefaultSettingValue("")]
+		public string Connection
+		{
+			get
+			{
+				return ((string)(this["Connection"]));
+			}
+			set
+			{
+				this["Connection"] = value;
+			}
+		}
+
+		[UserScopedSetting()]
+		[DefaultSettingValue("Emails")]
+		public string Table
+		{
+			get
+			{
+				return ((string)(this["Table"]));
+			}
+			set
+			{
+				this["Table"] = value;
+			}
+		}
+
+		[UserScopedSetting()]
+		[DefaultSettingValue("The database was synchronized.")]
+		public string SyncComplete
+		{
+			get
+			{
+				return ((string)(this["SyncComplete"]));
+			}
+			set
+			{
+				this["SyncComplete"] = value;
+			}
+		}
+
+		[UserScopedSetting()]
+		[DefaultSettingValue("The message contains sensitive information")]
+		public string Sensitive
+		{
+			get
+			{
+				return ((string)(this["Sensitive"]));
+			}
+			set
+			{
+				this["Sensitive"] = value;
+			}
+		}
+
+		[UserScopedSetting()]
+		[DefaultSettingValue("The message does NOT contains sensitive information")]
+		public string NotSensitive
+		{
+			get
+			{
+				return ((string)(this["NotSensitive"]));
+			}
+			set
+			{
+				this["NotSensitive"] = value;
+			}
+		}
 	}
 }
