@@ -1,5 +1,6 @@
 // Stand-in for Outlook itself as it hosts an add-in: loads the add-in assembly, starts it as the VSTO runtime
-// does, and shows its ribbon tabs in this window. Start: mono Outlook.exe <path of the add-in dll>
+// does, and shows its ribbon tabs in this window, with a compose line whose Send raises ItemSend.
+// Start: mono Outlook.exe <path of the add-in dll>
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -11,13 +12,41 @@ using Microsoft.Office.Tools.Ribbon;
 
 namespace Microsoft.Office.Interop.Outlook
 {
-    public class Application { }
+    public delegate void ApplicationEvents_11_ItemSendEventHandler(object Item, ref bool Cancel);
+
+    public enum OlSensitivity { olNormal = 0, olPersonal = 1, olPrivate = 2, olConfidential = 3 }
+
+    public class Recipient { public string Address { get; set; } }
+
+    public class MailItem
+    {
+        public List<Recipient> Recipients { get; } = new List<Recipient>();
+        public string Subject { get; set; }
+        public OlSensitivity Sensitivity { get; set; }
+    }
+
+    public class Application
+    {
+        public event ApplicationEvents_11_ItemSendEventHandler ItemSend;
+
+        // A mail goes out unless an ItemSend handler cancels it.
+        internal bool Send(MailItem mail)
+        {
+            bool cancel = false;
+            ItemSend?.Invoke(mail, ref cancel);
+            return !cancel;
+        }
+    }
 
     public class Inspector { }
 
     public class Explorer : Form
     {
         public readonly List<RibbonBase> Ribbons;
+        public readonly TextBox To = new TextBox { Width = 200 }, Subject = new TextBox { Width = 120 };
+        public readonly ListBox Sent = new ListBox { Dock = DockStyle.Fill };
+        public readonly Label Status = new Label { AutoSize = true };
+        readonly Application application = new Application();
 
         public Explorer(string addInPath)
         {
@@ -28,13 +57,13 @@ namespace Microsoft.Office.Interop.Outlook
             var addInAssembly = Assembly.LoadFrom(addInPath);
             var factory = new Factory();
             var addIn = addInAssembly.GetTypes().First(t => t.IsSubclassOf(typeof(OutlookAddInBase)));
-            ((OutlookAddInBase)Activator.CreateInstance(addIn, factory, null)).Start(new Application());
+            ((OutlookAddInBase)Activator.CreateInstance(addIn, factory, null)).Start(application);
             foreach (var ribbon in addInAssembly.GetTypes().Where(t => t.IsSubclassOf(typeof(RibbonBase))))
                 Activator.CreateInstance(ribbon);
             Ribbons = factory.GetRibbonFactory().Ribbons;
 
             Text = "Outlook";
-            Width = 600;
+            Width = 700;
             var tabs = new TabControl { Dock = DockStyle.Top, Height = 130 };
             foreach (var tab in Ribbons.SelectMany(r => r.Tabs))
             {
@@ -52,7 +81,11 @@ namespace Microsoft.Office.Interop.Outlook
                 page.Controls.Add(groups);
                 tabs.TabPages.Add(page);
             }
-            Controls.Add(tabs);
+            var send = new Button { Text = "Send", AutoSize = true };
+            send.Click += (s, e) => Send();
+            var compose = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 32 };
+            compose.Controls.AddRange(new Control[] { new Label { Text = "To", AutoSize = true }, To, new Label { Text = "Subject", AutoSize = true }, Subject, send, Status });
+            Controls.AddRange(new Control[] { Sent, compose, tabs });
             Shown += (s, e) => LoadRibbons();
         }
 
@@ -61,6 +94,21 @@ namespace Microsoft.Office.Interop.Outlook
         {
             foreach (var ribbon in Ribbons)
                 ribbon.OnLoad();
+        }
+
+        /// <summary>Sends the mail of the compose line to its ';'-separated addresses.</summary>
+        public void Send()
+        {
+            var mail = new MailItem { Subject = Subject.Text };
+            foreach (var address in To.Text.Split(';').Select(a => a.Trim()).Where(a => a != ""))
+                mail.Recipients.Add(new Recipient { Address = address });
+            if (application.Send(mail))
+            {
+                Sent.Items.Add(To.Text + " | " + mail.Subject + " | " + mail.Sensitivity);
+                Status.Text = "Sent.";
+            }
+            else
+                Status.Text = "Send cancelled.";
         }
 
         Button Show(RibbonButton button)
