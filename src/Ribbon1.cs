@@ -289,6 +289,7 @@ namespace OutlookAddIn1
                     {
                         Interaction.MsgBox("Database Table " + ThisAddIn.frmOptions.txtTable.Text + " not found !", MsgBoxStyle.Critical | MsgBoxStyle.SystemModal, "Database Error");
                     }
+                    conn.Close();
                     return;
                 }
 
@@ -331,6 +332,7 @@ namespace OutlookAddIn1
                     {
                         Interaction.MsgBox("Database Table SyncLog insertion failed", MsgBoxStyle.Critical | MsgBoxStyle.SystemModal, "Database Error");
                     }
+                    conn.Close();
                     return;
                 }
 
@@ -346,6 +348,11 @@ namespace OutlookAddIn1
             worker.RunWorkerCompleted += (s, ev) => {
                 // This runs on the thread that started the worker, where the ribbon controls are
                 // updated.
+                // An error that DoWork did not catch, such as an unwritable file, is shown on a manual sync.
+                if (showMsg && ev.Error != null)
+                {
+                    Interaction.MsgBox(ev.Error.Message, MsgBoxStyle.Critical | MsgBoxStyle.SystemModal, "Sync Error");
+                }
                 setButtons();
                 Button1.Enabled = true;
                 
