@@ -265,9 +265,8 @@ namespace OutlookAddIn1
                 }
 
 
-                string sql = "";
                 var strContents = "";
-                sql = "SELECT * From " + ThisAddIn.frmOptions.txtTable.Text;
+                string sql = "SELECT * From " + ThisAddIn.frmOptions.txtTable.Text;
                 SqlCommand cmd;
                 SqlDataReader reader;
 
@@ -298,9 +297,9 @@ namespace OutlookAddIn1
                 // Output mode truncates the file, and it is written only after every row was read,
                 // so a failed query never leaves a partial list; an empty table still writes an
                 // empty file.
-                FileSystem.FileOpen(intFile, System.Environment.ExpandEnvironmentVariables("%LOCALAPPDATA%") + "/Microsoft/Outlook/" + "outlooksecurity.txt", OpenMode.Output, OpenAccess.Default, OpenShare.Default, -1);
-                FileSystem.Print(intFile, strContents.ToString());
-                FileSystem.FileClose(new[] { intFile });
+                FileSystem.FileOpen(intFile, System.Environment.ExpandEnvironmentVariables("%LOCALAPPDATA%") + "/Microsoft/Outlook/" + "outlooksecurity.txt", OpenMode.Output);
+                FileSystem.Print(intFile, strContents);
+                FileSystem.FileClose(intFile);
                 reader.Close();
                 cmd.Dispose();
 
