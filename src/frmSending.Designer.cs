@@ -89,7 +89,7 @@ namespace OutlookAddIn1
             this._btnContinue.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this._btnContinue.Location = new System.Drawing.Point(6, 68);
             this._btnContinue.Margin = new System.Windows.Forms.Padding(12);
-            this._btnContinue.Name = "_btnContinue";
+            this._btnContinue.Name = "btnContinue";
             this._btnContinue.Size = new System.Drawing.Size(82, 35);
             this._btnContinue.TabIndex = 2;
             this._btnContinue.Text = "Continue";

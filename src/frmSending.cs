@@ -15,14 +15,13 @@ namespace OutlookAddIn1
             {
                 if ((!rdNotSensitive.Checked && !rdSensitive.Checked))
                 {
-                    MsgBoxStyle style = MsgBoxStyle.OkOnly;
-                    Interaction.MsgBox("Please select a value", style, "Message information");
+                    Interaction.MsgBox("Please select a value", MsgBoxStyle.OkOnly, "Message information");
                     return;
                 }
 
                 // Yes marks the message sensitive and No marks it not sensitive; closing the modal
                 // form without setting this, as Escape does, returns Cancel.
-                this.DialogResult = (DialogResult)(Interaction.IIf(rdSensitive.Checked, DialogResult.Yes, DialogResult.No));
+                this.DialogResult = rdSensitive.Checked ? DialogResult.Yes : DialogResult.No;
                 this.Close();
             }
             else
@@ -53,7 +52,6 @@ namespace OutlookAddIn1
         public frmSending()
         {
             InitializeComponent();
-            this._btnContinue.Name = "btnContinue";
         }
     }
 }
