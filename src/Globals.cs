@@ -4,7 +4,6 @@ using System.Diagnostics;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Outlook;
 using Microsoft.Office.Tools.Outlook;
-using OutlookAddIn1;
 
 namespace OutlookAddIn1
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using Microsoft.Office.Tools.Ribbon;
-using OutlookAddIn1;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;

@@ -6,7 +6,6 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using OutlookAddIn1;
 
 namespace OutlookAddIn1
 {
